@@ -1,0 +1,7 @@
+using Volo.Abp.Modularity;
+
+namespace Ralronia.Cms.Admin;
+
+public class CmsAdminApplicationContractsModule : AbpModule
+{
+}

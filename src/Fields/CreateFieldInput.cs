@@ -1,0 +1,6 @@
+namespace Ralronia.Cms.Admin.Fields;
+
+public class CreateFieldInput
+{
+    public string Name { get; set; }
+}

@@ -1,0 +1,6 @@
+namespace Ralronia.Cms.Admin.Fields;
+
+public class CreateOrUpdateFieldGroupInput
+{
+    public string Name { get; set; }
+}

@@ -1,0 +1,8 @@
+using Volo.Abp.Application.Dtos;
+
+namespace Ralronia.Cms.Admin.Fields;
+
+public class GetFieldGroupsInput : PagedResultRequestDto
+{
+    public string Filter { get; set; }
+}

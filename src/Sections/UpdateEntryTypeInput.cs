@@ -1,0 +1,6 @@
+namespace Ralronia.Cms.Admin.Sections;
+
+public class UpdateEntryTypeInput
+{
+    public string Name { get; set; }
+}
