@@ -1,6 +1,5 @@
 using System;
 using System.Threading.Tasks;
-using Ralronia.Cms.Admin.Fields;
 using Volo.Abp.DependencyInjection;
 using Volo.Abp.Http.Client.ClientProxying;
 

@@ -1,6 +1,5 @@
 using System;
 using System.Threading.Tasks;
-using Ralronia.Cms.Admin.Sections;
 using Volo.Abp.Application.Dtos;
 using Volo.Abp.DependencyInjection;
 using Volo.Abp.Http.Client.ClientProxying;
